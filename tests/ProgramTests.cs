@@ -50,6 +50,8 @@ namespace ConsoleApplication1.Tests
         {
             // "()" turns into "о" before the lone "(" turns into "с"; ",-" comes back as "е", never "ё".
             Assert.Equal("сон и еж", Run("(()|-  |/  ,-|<", "2"));
+            // "j|()", "()*", ")*|$$" and "=|)*" each hold a pair that an earlier rule could split.
+            Assert.Equal("слово учится яйцо объявление", Run(Run("слово учится яйцо объявление", "1"), "2"));
         }
 
         [Fact]

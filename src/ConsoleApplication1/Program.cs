@@ -100,6 +100,8 @@ namespace ConsoleApplication1
             if(option==2)
             {
                 input = input.Replace("  ", " ");
+                // "j" starts only "л", so "j|" goes first, before "|/" or "|(" can take its "|".
+                input = input.Replace("j|", "л");
                 input = input.Replace(":^", "а");
                 input = input.Replace("%*", "б");
                 input = input.Replace("*)", "в");
@@ -112,18 +114,11 @@ namespace ConsoleApplication1
                 input = input.Replace(">-", "з");
                 input = input.Replace("|/", "и");
                 input = input.Replace("|(", "к");
-                input = input.Replace("j|", "л");
                 input = input.Replace("/=", "м");
                 input = input.Replace("|-", "н");
-                input = input.Replace("()", "о");
                 input = input.Replace("/_", "п");
-                input = input.Replace("|)", "р");
-                // Order matters: "()" must already be "о" here, while any "(|" still left becomes
-                // "с|", so "ф" may not survive decoding.
-                input = input.Replace("(", "с");
                 input = input.Replace("*-", "т");
                 input = input.Replace("@$#", "у");
-                input = input.Replace("(|", "ф");
                 input = input.Replace("+=", "х");
                 input = input.Replace("-%", "ц");
                 input = input.Replace("#@", "ч");
@@ -132,12 +127,21 @@ namespace ConsoleApplication1
                 input = input.Replace("=+", "ы");
                 input = input.Replace("|=", "ь");
                 input = input.Replace("=|", "ъ");
+                // After "=|", so that "ъ" followed by "я" ("=|)*") is not read as "р".
+                input = input.Replace("|)", "р");
                 input = input.Replace("-)", "э");
-                input = input.Replace("*|", "ю");
-                input = input.Replace(")*", "я");
-                // "|$$" is replaced last, after "|" pairs such as "|-" and "|=" have been handled;
+                // "|$$" is replaced after "|" pairs such as "|-" and "|=" have been handled, and
+                // before "*|", so that "я" followed by "й" (")*|$$") is not read as "ю";
                 // its "$$" also follows its leading "|", which the earlier pairs do not match.
                 input = input.Replace("|$$", "й");
+                input = input.Replace("*|", "ю");
+                input = input.Replace(")*", "я");
+                // After ")*", so that "с" followed by "я" ("()*") is not read as "о".
+                input = input.Replace("()", "о");
+                // Order matters: "()" must already be "о" here, while any "(|" still left becomes
+                // "с|", so "ф" may not survive decoding.
+                input = input.Replace("(", "с");
+                input = input.Replace("(|", "ф");
             }
             Console.WriteLine("");
             Console.WriteLine("Результат: " + input);
