@@ -11,9 +11,9 @@ namespace ConsoleApplication1
         static void Main(string[] args)
         {
             Console.WriteLine("Введи текст");
-            // Console.ReadLine returns null at end of input, and Convert.ToString passes that null
-            // through, so input.Replace would then throw a NullReferenceException.
-            string input = Convert.ToString(Console.ReadLine());
+            // Console.ReadLine returns null at end of input, so input.Replace would then throw a
+            // NullReferenceException.
+            string input = Console.ReadLine();
             Console.WriteLine("Для того чтобы закодировать текст, введи 1. Чтобы раскодировать - 2");
             // Convert.ToInt32 throws FormatException on non-numeric input; any number other than 1
             // or 2 skips both branches and prints the text unchanged.
